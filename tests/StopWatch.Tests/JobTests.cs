@@ -21,7 +21,7 @@ namespace StopWatch.Tests
     public class JobTests
     {
         // The main window shown, the floating one hidden, the timer stopped and reset.
-        internal static MainForm ShowMain()
+        private static MainForm ShowMain()
         {
             MainForm frm = Globals.frmMain;
             frm.HideFloatingWindow();
@@ -31,7 +31,7 @@ namespace StopWatch.Tests
             Pump(20);
             return frm;
         }
-        internal static void Pump(int intMilliseconds)
+        private static void Pump(int intMilliseconds)
         {
             Stopwatch sw = Stopwatch.StartNew();
             while (sw.ElapsedMilliseconds < intMilliseconds)
@@ -40,11 +40,11 @@ namespace StopWatch.Tests
                 Thread.Sleep(5);
             }
         }
-        internal static T Find<T>(Control parent, string strName) where T : Control
+        private static T Find<T>(Control parent, string strName) where T : Control
         {
             return (T)parent.Controls.Find(strName, true).Single();
         }
-        internal static void Raise(Control ctl, string strMethod, System.EventArgs e)
+        private static void Raise(Control ctl, string strMethod, System.EventArgs e)
         {
             typeof(Control).GetMethod(strMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctl, new object[] { e });
         }
@@ -148,7 +148,7 @@ namespace StopWatch.Tests
                 Assert.Contains(Color.SlateGray.ToArgb(), Pixels(bmp));
             }
         }
-        internal static int[] Pixels(Bitmap bmp)
+        private static int[] Pixels(Bitmap bmp)
         {
             return Enumerable.Range(0, bmp.Width * bmp.Height).Select(i => bmp.GetPixel(i % bmp.Width, i / bmp.Width).ToArgb()).ToArray();
         }
