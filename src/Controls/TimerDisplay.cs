@@ -106,27 +106,31 @@ namespace StopWatch.Controls
                 // 300x100 client area and a 150x20 measured string give min(2, 5) = 2, so the font
                 // size doubles.
                 float ratio = Math.Min(this.ClientSize.Width / szDigits.Width, this.ClientSize.Height / szDigits.Height);
-                Font f = new Font(this.Font.FontFamily, ratio * this.Font.SizeInPoints);
-                // The string is measured again at the scaled size so that the offsets below centre
-                // it.
-                szDigits = helper.GetStringSize(_digitText, f);
-                // The second brush uses the digit colour at alpha 20 of 255.
-                using (Brush brush = new SolidBrush(_digitColor))
-                    using (Brush brush2 = new SolidBrush(Color.FromArgb(20, _digitColor)))
-                        helper.DrawDigits(_digitText, f, brush, brush2, (this.ClientSize.Width - szDigits.Width) / 2, (this.ClientSize.Height - szDigits.Height) / 2);
+                using (Font f = new Font(this.Font.FontFamily, ratio * this.Font.SizeInPoints))
+                {
+                    // The string is measured again at the scaled size so that the offsets below
+                    // centre it.
+                    szDigits = helper.GetStringSize(_digitText, f);
+                    // The second brush uses the digit colour at alpha 20 of 255.
+                    using (Brush brush = new SolidBrush(_digitColor))
+                        using (Brush brush2 = new SolidBrush(Color.FromArgb(20, _digitColor)))
+                            helper.DrawDigits(_digitText, f, brush, brush2, (this.ClientSize.Width - szDigits.Width) / 2, (this.ClientSize.Height - szDigits.Height) / 2);
+                }
             } //Digital
             else
             {
                 e.Graphics.SmoothingMode = SmoothingMode.HighQuality;
                 Rectangle rec = new Rectangle(0, 0, this.Width - 1, this.Height - 1);
-                StringFormat sFormat = new StringFormat();
+                using (StringFormat sFormat = new StringFormat())
                 // At 90 degrees the gradient runs vertically, from light steel blue to dark slate
                 // blue.
-                LinearGradientBrush brush = new LinearGradientBrush(rec, Color.LightSteelBlue, Color.DarkSlateBlue, 90f);
-                sFormat.Alignment = StringAlignment.Center;
-                // The pixel size equals the rectangle height, so the text fills the panel height.
-                Font f = new Font("Times New Roman", rec.Height, FontStyle.Regular, GraphicsUnit.Pixel);
-                e.Graphics.DrawString(s_TimerValue, f, brush, rec, sFormat);
+                using (LinearGradientBrush brush = new LinearGradientBrush(rec, Color.LightSteelBlue, Color.DarkSlateBlue, 90f))
+                {
+                    sFormat.Alignment = StringAlignment.Center;
+                    // The pixel size equals the rectangle height, so the text fills the panel height.
+                    using (Font f = new Font("Times New Roman", rec.Height, FontStyle.Regular, GraphicsUnit.Pixel))
+                        e.Graphics.DrawString(s_TimerValue, f, brush, rec, sFormat);
+                }
             }
         }
     } //TimerDisplay
