@@ -40,14 +40,14 @@ namespace StopWatch.Controls
             float h = GetHeight(f);
             // t is the segment thickness; each cell keeps a margin of t on both sides.
             float t = h / 10f;
+            float w = 0.6f * h - 2 * t;
+            float half = h / 2f;
+            float len = half - 1.5f * t;
             foreach (char c in str)
             {
                 if (c >= '0' && c <= '9')
                 {
                     float left = x + t;
-                    float w = 0.6f * h - 2 * t;
-                    float half = h / 2f;
-                    float len = half - 1.5f * t;
                     RectangleF[] arrRects = {
                         new RectangleF(left + t, y, w - 2 * t, t),
                         new RectangleF(left + w - t, y + t, t, len),
