@@ -9,11 +9,11 @@ namespace StopWatch.Utilities
         /// Adding elapsed milliseconds to a fixed midnight gives a clock face. For example, 3723450
         /// ms shows as 01:02:03.45.
         /// </summary>
-        private static DateTime dtReturn = new DateTime(1900, 1, 1);
+        private static DateTime dtMidnight = new DateTime(1900, 1, 1);
         public static string GetTimeFromMilliseconds(double TotalTime)
         {
             // HH wraps after 24 hours, and ff keeps hundredths only.
-            return dtReturn.AddMilliseconds(TotalTime).ToString("HH:mm:ss.ff");
+            return dtMidnight.AddMilliseconds(TotalTime).ToString("HH:mm:ss.ff");
         }
 
         public static MainForm frmMain = new MainForm();
